@@ -1,5 +1,6 @@
 using Microsoft.Extensions.DependencyInjection;
 using Lordetro.Em2s.Identity.Common.Model;
+using Refit;
 using System;
 using System.Net.Http;
 using System.Collections.Generic;
@@ -19,28 +20,40 @@ namespace Lordetro.Em2s.Identity.HttpClients
     [System.CodeDom.Compiler.GeneratedCode("NSwag", "14.0.3.0 (NJsonSchema v11.0.0.0 (Newtonsoft.Json v13.0.0.0))")]
     public interface IUsersClient
     {
+        [Get("/api/Users/GetAll")]
         System.Threading.Tasks.Task<System.Collections.Generic.ICollection<UserResponseModel>> GetAllAsync(System.Threading.CancellationToken cancellationToken = default);
 
-        System.Threading.Tasks.Task<System.Collections.Generic.ICollection<UserWithFilteredClaimsModel>> GetAsync(string applicationClaim = null, System.Collections.Generic.IEnumerable<string> claims = null, System.Threading.CancellationToken cancellationToken = default);
+        [Get("/api/Users/Get")]
+        System.Threading.Tasks.Task<System.Collections.Generic.ICollection<UserWithFilteredClaimsModel>> GetAsync(string applicationClaim = null, [Query(CollectionFormat.Multi)] System.Collections.Generic.IEnumerable<string> claims = null, System.Threading.CancellationToken cancellationToken = default);
 
+        [Post("/api/Users/Post")]
         System.Threading.Tasks.Task<UserResponseModel> PostAsync(UserModel user, System.Threading.CancellationToken cancellationToken = default);
 
+        [Put("/api/Users/Put")]
         System.Threading.Tasks.Task<UserResponseModel> PutAsync(UserModel user, System.Threading.CancellationToken cancellationToken = default);
 
+        [Delete("/api/Users/Delete")]
         System.Threading.Tasks.Task<string> DeleteAsync(string userName = null, System.Threading.CancellationToken cancellationToken = default);
 
+        [Get("/api/Users/GetUserFromLdap")]
         System.Threading.Tasks.Task<UserResponseModel> GetUserFromLdapAsync(string userName, System.Threading.CancellationToken cancellationToken = default);
 
+        [Get("/api/Users/GetUser")]
         System.Threading.Tasks.Task<UserResponseModel> GetUserAsync(string userName, System.Threading.CancellationToken cancellationToken = default);
 
+        [Post("/api/Users/ResetPassword")]
         System.Threading.Tasks.Task<string> ResetPasswordAsync(PasswordResetModel resetPwdReq, System.Threading.CancellationToken cancellationToken = default);
 
+        [Get("/api/Users/GetApplications")]
         System.Threading.Tasks.Task<System.Collections.Generic.ICollection<string>> GetApplicationsAsync(string userName, System.Threading.CancellationToken cancellationToken = default);
 
+        [Post("/api/Users/AddToApplication")]
         System.Threading.Tasks.Task<string> AddToApplicationAsync(AppUserApplicationModel userApplication, System.Threading.CancellationToken cancellationToken = default);
 
+        [Put("/api/Users/UpdateApplication")]
         System.Threading.Tasks.Task<string> UpdateApplicationAsync(ReplaceApplicationModel replaceApplication, System.Threading.CancellationToken cancellationToken = default);
 
+        [Delete("/api/Users/DeleteApplication")]
         System.Threading.Tasks.Task<string> DeleteApplicationAsync(AppUserApplicationModel userApplication, System.Threading.CancellationToken cancellationToken = default);
     }
 }
